@@ -1,0 +1,3 @@
+public class ShipMuvinginItro : move_towards
+{
+}
