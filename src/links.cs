@@ -27,6 +27,7 @@ public class links : MonoBehaviour {
 		{
 			rate_us_link=amazon_app_link;
 			more_games_link=amazon_more_games;
+			more_games_link1=amazon_more_games;
 		}
 		
 		// Runs after the store choice, so an iPhone build always gets App Store links whatever
@@ -62,7 +63,7 @@ public class links : MonoBehaviour {
 	private string amazon_app_link="amzn://apps/android?p=com.example.othergame";
 	private string amazon_more_games="amzn://apps/android?p=com.example.othergame&showAll=1";
 	/// <summary>
-	/// Amazon builds never reassign this, so it keeps the Play Store page set here.
+	/// The second more-games link, set in Awake for each store.
 	/// </summary>
 	public static string more_games_link1 = "https://play.google.com/store/apps/developer?id=Example+Studio";
 }

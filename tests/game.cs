@@ -35,7 +35,7 @@ public class game
 	public void links_follow_the_store_and_an_iphone_build()
 	{
 		Assert.All(links_for(links.game_for.android, RuntimePlatform.LinuxPlayer), l => Assert.StartsWith("https://play.google.com/", l));
-		Assert.All(links_for(links.game_for.amazon, RuntimePlatform.LinuxPlayer).Take(2), l => Assert.StartsWith("amzn://", l));
+		Assert.All(links_for(links.game_for.amazon, RuntimePlatform.LinuxPlayer), l => Assert.StartsWith("amzn://", l));
 		Assert.All(links_for(links.game_for.amazon, RuntimePlatform.IPhonePlayer), l => Assert.StartsWith("itms-apps://", l));
 	}
 
