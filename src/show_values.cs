@@ -58,9 +58,9 @@ public class show_values : MonoBehaviour
 		key=PlayerPrefs.GetInt("key");
 		text.text=key.ToString();
 		coins_count=PlayerPrefs.GetInt("coin");
-		text.text=coins_count.ToString();
+		text.text+="\n"+coins_count.ToString();
 		score=managerdata.manager.getmuving();
-		text.text=score.ToString();
+		text.text+="\n"+score.ToString();
 		
 	}
 }

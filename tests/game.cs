@@ -92,5 +92,7 @@ public class game
 		PlayerPrefs.SetInt("key", 3);
 		shown[1].gameObject.SetActive(true);
 		Assert.Equal("3", shown[1].text.text);
+		shown[0].show_all_values();
+		Assert.Equal("3\n12\n450", shown[0].text.text);
 	}
 }
