@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using UnityEngine.Advertisements;
 
 public class mapitro : MonoBehaviour
 {

@@ -6,9 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public class Object {}
-
-	public class GameObject : Object
+	public class GameObject
 	{
 		List<MonoBehaviour> parts = new();
 		public Transform transform = new();
@@ -38,7 +36,7 @@ namespace UnityEngine
 
 	public class Transform { public Vector3 position; }
 
-	public class MonoBehaviour : Object
+	public class MonoBehaviour
 	{
 		bool on = true;
 		internal bool awoken, started;
@@ -130,9 +128,4 @@ namespace UnityEngine
 namespace UnityEngine.UI
 {
 	public class Text { public string text; }
-}
-
-namespace UnityEngine.Advertisements
-{
-	class Advertisement {}
 }
