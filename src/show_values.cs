@@ -50,7 +50,7 @@ public class show_values : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log("select your type");
+			Debug.Log("select your type");
 		}
 	}
 	public void show_all_values()
